@@ -1,4 +1,5 @@
 #pragma warning disable 1591
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCoreGeneratedDocument.Areas_Manage_Views_Home_Index), @"mvc.1.0.view", @"/Areas/Manage/Views/Home/Index.cshtml")]
 
 namespace AspNetCoreGeneratedDocument
 {

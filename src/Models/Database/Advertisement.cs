@@ -1,0 +1,6 @@
+namespace YBlog.Models.Database;
+
+public class Advertisement
+{
+    public int Id { get; set; }
+}

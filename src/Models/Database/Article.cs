@@ -1,0 +1,7 @@
+namespace YBlog.Models.Database;
+
+public class Article
+{
+    public int Id { get; set; }
+    public long CreatedAt { get; set; }
+}

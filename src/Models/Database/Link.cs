@@ -1,0 +1,6 @@
+namespace YBlog.Models.Database;
+
+public class Link
+{
+    public int Id { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace YBlog.Models.Database;
+
+public class Nav
+{
+    public int Id { get; set; }
+}

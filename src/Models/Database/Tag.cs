@@ -1,0 +1,6 @@
+namespace YBlog.Models.Database;
+
+public class Tag
+{
+    public int Id { get; set; }
+}

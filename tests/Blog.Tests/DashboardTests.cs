@@ -1,4 +1,6 @@
 using System.Net;
+using System.Net.Http.Json;
+using System.Text.Json;
 using System.Text.Encodings.Web;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
@@ -86,5 +88,29 @@ public class DashboardTests : IDisposable
 
         Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
         Assert.Equal("/Account/Login", response.Headers.Location?.AbsolutePath);
+    }
+
+    [Fact]
+    public async Task ChartsCountEachItemOnItsOwnDay()
+    {
+        var today = DateTime.Today.ToUnixMilliseconds();
+        var threeDaysAgo = DateTime.Today.AddDays(-3).AddHours(12).ToUnixMilliseconds();
+        var user = new User { Nickname = "admin", CreatedAt = threeDaysAgo };
+        Seed(user, new User { CreatedAt = today }, new User { CreatedAt = DateTime.Today.AddDays(-7).ToUnixMilliseconds() },
+            new Article { CreatedAt = today }, new Comment { CreatedAt = threeDaysAgo });
+        Seed(NewOperation(user, EnumOperationTypes.Login, EnumOperationReferenceTypes.User, user.Id, null, today),
+            NewOperation(user, EnumOperationTypes.Add, EnumOperationReferenceTypes.Article, 1, null, today));
+        var client = factory.CreateClient();
+        await client.GetAsync($"/account/login?id={user.Id}");
+
+        var charts = await client.GetFromJsonAsync<JsonElement>("/manage/home/charts");
+
+        int[] Counts(string name) => charts.GetProperty(name).EnumerateArray().Select(e => e.GetInt32()).ToArray();
+        Assert.Equal(DateTime.Today.AddDays(-6).ToString("MM-dd"), charts.GetProperty("days")[0].GetString());
+        Assert.Equal(DateTime.Today.ToString("MM-dd"), charts.GetProperty("days")[6].GetString());
+        Assert.Equal([0, 0, 0, 1, 0, 0, 1], Counts("registers"));
+        Assert.Equal([0, 0, 0, 0, 0, 0, 1], Counts("logins"));
+        Assert.Equal([0, 0, 0, 0, 0, 0, 1], Counts("articles"));
+        Assert.Equal([0, 0, 0, 1, 0, 0, 0], Counts("comments"));
     }
 }

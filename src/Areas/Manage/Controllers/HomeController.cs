@@ -48,6 +48,26 @@ public class HomeController(BlogDbContext db) : Controller
         return View(model);
     }
 
+    /// <summary>The last 7 local days, oldest first, with what each day brought.</summary>
+    public IActionResult Charts()
+    {
+        var days = Enumerable.Range(0, 7).Select(i => DateTime.Today.AddDays(i - 6)).ToList();
+        List<int> CountPerDay(IQueryable<long> times) => days.Select(day =>
+        {
+            var start = day.ToUnixMilliseconds();
+            var end = day.AddDays(1).ToUnixMilliseconds();
+            return times.Count(t => t >= start && t < end);
+        }).ToList();
+        return Json(new
+        {
+            days = days.Select(day => day.ToString("MM-dd")),
+            registers = CountPerDay(db.Users.Select(u => u.CreatedAt)),
+            logins = CountPerDay(db.Operations.Where(o => o.Type == (int)EnumOperationTypes.Login).Select(o => o.CreatedAt)),
+            articles = CountPerDay(db.Articles.Select(a => a.CreatedAt)),
+            comments = CountPerDay(db.Comments.Select(c => c.CreatedAt)),
+        });
+    }
+
     /// <summary>The row an operation refers to; null when it is gone, and for system settings and the site map.</summary>
     private object FindReference(EnumOperationReferenceTypes type, int id) => type switch
     {

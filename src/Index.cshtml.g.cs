@@ -259,19 +259,19 @@ namespace AspNetCoreGeneratedDocument
                 {
                     var type = ((YBlog.Models.Enums.EnumLogTypes)item.Type).GetDescription();
                     WriteLiteral("                                <li style=\"padding-bottom: 4px;\">\r\n");
-                    switch (item.Type)
+                    switch ((YBlog.Models.Enums.EnumLogTypes)item.Type)
                     {
-                        case 1:
+                        case YBlog.Models.Enums.EnumLogTypes.Info:
                             WriteLiteral("                                            <span class=\"layui-badge layui-bg-green\">");
                             Write(type);
                             WriteLiteral("</span>\r\n");
                             break;
-                        case 2:
+                        case YBlog.Models.Enums.EnumLogTypes.Warning:
                             WriteLiteral("                                            <span class=\"layui-badge layui-bg-orange\">");
                             Write(type);
                             WriteLiteral("</span>\r\n");
                             break;
-                        case 3:
+                        case YBlog.Models.Enums.EnumLogTypes.Error:
                             WriteLiteral("                                            <span class=\"layui-badge\">");
                             Write(type);
                             WriteLiteral("</span>\r\n");

@@ -161,7 +161,6 @@ namespace AspNetCoreGeneratedDocument
                                 WriteLiteral("</a>\r\n");
                                 break;
                             case YBlog.Models.Enums.EnumOperationReferenceTypes.Tag:
-                                var tag = operation.Reference as YBlog.Models.Database.Tag;
                                 WriteLiteral("                                                        <a");
                                 BeginWriteAttribute("href", " href=\"", 7832, "\"", 7912, 2);
                                 WriteAttributeValue("", 7839, "/manage/tags?Text=", 7839, 18, true);
